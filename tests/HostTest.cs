@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test runs the program through Host, on a data folder of its own.
+public abstract class HostTest : IDisposable {
+	protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "anatomy-test-" + Guid.NewGuid().ToString("N"));
+	StringWriter output;
+	protected Host host;
+	protected string started;
+
+	protected HostTest() {
+		Application.persistentDataPath = dataDir;
+		Start();
+	}
+
+	// A new run of the program on the same data folder.
+	protected void Start() {
+		output = new StringWriter();
+		host = new Host(output);
+		started = output.ToString();
+	}
+
+	// What the commands printed.
+	protected string Run(params string[] lines) {
+		output.GetStringBuilder().Clear();
+		foreach (string line in lines) host.Run(line);
+		return output.ToString();
+	}
+
+	protected string Show(params string[] lines) { return Run(lines.Concat(new[] { "show" }).ToArray()); }
+
+	protected static string[] Lines(string show) { return show.Split('\n').Select(l => l.Trim()).ToArray(); }
+
+	// The line of a part or control that starts with the given text, or null.
+	protected static string Line(string show, string start) { return Lines(show).FirstOrDefault(l => l.StartsWith(start)); }
+
+	protected static AppRoot App { get { return Engine.SceneObjects.First(g => g.name == "mainUI").GetComponent<AppRoot>(); } }
+
+	public void Dispose() {
+		if (Directory.Exists(dataDir)) Directory.Delete(dataDir, true);
+	}
+}
