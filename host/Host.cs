@@ -154,7 +154,7 @@ public class Host {
 		for (int i = 1; i < w.Length; i++) {
 			numbers &= float.TryParse(w[i], NumberStyles.Float, CultureInfo.InvariantCulture, out n[i - 1]);
 		}
-		if (w[0] == "menu" && n.Length == 1 && numbers) {
+		if (w[0] == "menu" && n.Length == 1 && numbers && n[0] >= 0 && n[0] <= 11) {
 			if (canvas.activeSelf) {
 				uiControl.ButtonClick((int)n[0]);
 				Frame();

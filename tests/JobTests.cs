@@ -33,7 +33,7 @@ public class JobTests : HostTest {
 		Assert.Contains("Box 50,695 0x30", Show("menu 1"));
 		Assert.Contains("Box 50,695 310x30", Show("wait 30"));
 		string s = Show("wait 31");
-		Assert.Equal(6, App.mGORoot.transform.FindChild("Muscular").childCount);
+		Assert.Equal(6, App.mGORoot.transform.FindChild("Muscular").Cast<Transform>().Count());
 		Assert.Equal("Biceps Brachii L 415,418 Muscle", Line(s, "Biceps Brachii L"));
 		Assert.Equal("Pectoralis Major R 637,529 Muscle", Line(s, "Pectoralis Major R"));
 		Assert.Contains("Button 52,719 60x60 CheckedIcon", s);

@@ -86,7 +86,7 @@ namespace UnityEngine {
 	}
 
 	public static class GUIUtility {
-		public static int hotControl { get { return 0; } set { } }
+		public static int hotControl { get { return 0; } }
 	}
 
 	public static class GUI {

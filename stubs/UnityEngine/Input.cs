@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine {
 
-	public enum ScreenOrientation { Portrait, LandscapeLeft }
+	public enum ScreenOrientation { Portrait }
 
 	public static class Screen {
 		public static int width { get { return 720; } }
@@ -12,9 +12,9 @@ namespace UnityEngine {
 		public static ScreenOrientation orientation { get; set; }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
-	public enum KeyCode { None, RightControl }
+	public enum KeyCode { RightControl }
 
 	public struct Touch {
 		public int fingerId;

@@ -48,7 +48,7 @@ namespace UnityEngine {
 	}
 
 	public class Camera : Behaviour {
-		public float fieldOfView = 60;
+		float fieldOfView = 60;
 
 		// The first camera in the scene.
 		public static Camera main {
@@ -82,7 +82,6 @@ namespace UnityEngine {
 
 	public struct RaycastHit {
 		public Collider collider;
-		public float distance;
 	}
 
 	public static class Physics {
@@ -96,7 +95,6 @@ namespace UnityEngine {
 				if (Cross(ray, go.renderer.bounds, out t) && t <= best) {
 					best = t;
 					hitInfo.collider = go.collider;
-					hitInfo.distance = t;
 				}
 			}
 			return hitInfo.collider != null;

@@ -59,8 +59,6 @@ namespace UnityEngine {
 			rotation = q * rotation;
 		}
 
-		public int childCount { get { return children.Count; } }
-
 		public Transform GetChild(int index) { return children[index]; }
 
 		// The direct child of that name, inactive ones included, or null.
