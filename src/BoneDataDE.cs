@@ -1,15 +1,5 @@
 public class BoneDataDE {
-	public string[] namesEN = new string[] {
-		"Frontal bone",
-		"Parietal bone",
-		"Mandible",
-		"Sternum",
-		"Humerus",
-		"Radius",
-		"Ulna",
-		"Scaphoid",
-		"Femur"
-	};
+	public string[] namesEN = new BoneData ().names;
 	
 	public string[] namesDE = new string[] {
 		"Stirnbein",

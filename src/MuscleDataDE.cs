@@ -1,13 +1,5 @@
 public class MuscleDataDE {
-	public string[] namesEN = new string[] {
-		"Rectus Abdominis",
-		"External Oblique",
-		"Masseter",
-		"Deltoid",
-		"Biceps Brachii",
-		"Triceps Brachii",
-		"Pectoralis Major"
-	};
+	public string[] namesEN = new MuscleData ().names;
 	
 	public string[] namesDE = new string[] {
 		"Gerader Bauchmuskel",

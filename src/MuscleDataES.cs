@@ -1,13 +1,5 @@
 public class MuscleDataES {
-	public string[] namesEN = new string[] {
-		"Rectus Abdominis",
-		"External Oblique",
-		"Masseter",
-		"Deltoid",
-		"Biceps Brachii",
-		"Triceps Brachii",
-		"Pectoralis Major"
-	};
+	public string[] namesEN = new MuscleData ().names;
 	
 	public string[] namesES = new string[] {
 		"Músculo recto del abdomen",

@@ -1,13 +1,5 @@
 public class MuscleDataFR {
-	public string[] namesEN = new string[] {
-		"Rectus Abdominis",
-		"External Oblique",
-		"Masseter",
-		"Deltoid",
-		"Biceps Brachii",
-		"Triceps Brachii",
-		"Pectoralis Major"
-	};
+	public string[] namesEN = new MuscleData ().names;
 	
 	public string[] namesFR = new string[] {
 		"Muscle droit de l'abdomen",

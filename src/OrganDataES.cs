@@ -1,22 +1,5 @@
 public class OrganDataES {
-	public string[] namesEN = new string[] {
-		"Heart",
-		"Aorta",
-		"Cerebrum",
-		"Spinal cord",
-		"Stomach",
-		"Tongue",
-		"Liver",
-		"Lung",
-		"Trachea",
-		"Prostate",
-		"Kidney",
-		"Urinary bladder",
-		"Uterus",
-		"Malleus",
-		"Incus",
-		"Stapes"
-	};
+	public string[] namesEN = new OrganData ().names;
 	
 	public string[] namesES = new string[] {
 		"Corazón",
