@@ -143,6 +143,7 @@ public class AppRoot : MonoBehaviour {
 	private string saveDir;
 	
 	private int SearchSelectedID = -1;
+	private string SearchSelectedName, SearchSelectedType;
 	
 	public List<int> LoadSystemIDs;
 	
@@ -395,12 +396,12 @@ public class AppRoot : MonoBehaviour {
 		
 		if(mShowBox == true)
 		{
-			if (Input.GetTouch(0).phase == TouchPhase.Began)
+			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 			{
 				PrevPt = Input.GetTouch(0).position;
 			}
 			
-			if(Input.GetTouch(0).phase == TouchPhase.Moved && PrevPt.y < (Screen.height/2))
+			if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved && PrevPt.y < (Screen.height/2))
 			{
 				scrollPosition.y += (Input.GetTouch(0).deltaPosition.y)*2;
 			}
@@ -647,7 +648,8 @@ public class AppRoot : MonoBehaviour {
 						filename = "Audio/Bones/" + snd;
 					}
 					
-					audio = gameObject.AddComponent<AudioSource>();
+					audio = gameObject.GetComponent<AudioSource>();
+					if(audio == null) audio = gameObject.AddComponent<AudioSource>();
 					audio.playOnAwake = false;
 					
 					audio.clip = (AudioClip)Resources.Load(filename);
@@ -1428,7 +1430,11 @@ public class AppRoot : MonoBehaviour {
 				}
 				
 				mLoadIndex++;
-				if(mLoadIndex > (mMaxIndex * 10))
+				if(mLoadIndex > (mMaxIndex * 10) && LoadSystemIDs.Count == 0)
+				{
+					mLoadIndex = -1;
+				}
+				else if(mLoadIndex > (mMaxIndex * 10))
 				{
 					LoadSystemIDs.RemoveAt(0);
 					
@@ -1457,7 +1463,7 @@ public class AppRoot : MonoBehaviour {
 				
 				if(mLoadIndex > (mMaxIndex * 10))
 				{
-					if(GenedrSwapped)
+					if(GenedrSwapped || LoadSystemIDs.Count == 0)
 					{
 						mLoadIndex = -1;
 						GenedrSwapped = false;
@@ -1552,6 +1558,8 @@ public class AppRoot : MonoBehaviour {
 						if(GUI.Button(new Rect(5,10+(55+extralay)*i,90+extralay,50+extralay),"go to",sbutStyle))
 						{
 							SearchSelectedID = i;
+							SearchSelectedName = searchResults[i];
+							SearchSelectedType = searchType[i];
 							SelectByName(searchResults[i], searchType[i]);
 							
 						}
@@ -1585,7 +1593,8 @@ public class AppRoot : MonoBehaviour {
 				if(mLoadIndex > mMaxIndex * 10)
 				{
 					mLoadIndex = -1;
-					SetSearchObject(searchResults[SearchSelectedID], searchType[SearchSelectedID]);
+					if(SearchSelectedID >= 0) SetSearchObject(SearchSelectedName, SearchSelectedType);
+					SearchSelectedID = -1;
 				}
 				
 			}
@@ -1603,7 +1612,8 @@ public class AppRoot : MonoBehaviour {
 				if(mLoadIndex > mMaxIndex * 10)
 				{
 					mLoadIndex = -1;
-					SetSearchObject(searchResults[SearchSelectedID], searchType[SearchSelectedID]);
+					if(SearchSelectedID >= 0) SetSearchObject(SearchSelectedName, SearchSelectedType);
+					SearchSelectedID = -1;
 				}
 			}
 			
@@ -3025,6 +3035,7 @@ public class AppRoot : MonoBehaviour {
 		
 		if(bsearch)
 		{
+			SearchSelectedID = -1;
 			SetSearchObject(name, category);
 		}
 		
@@ -4168,7 +4179,7 @@ public class AppRoot : MonoBehaviour {
 		int imax, iy;
         if (mSelectedObject != null)
         {
-            mSelectedObject.renderer.material = oldMats[0];
+            mSelectedObject.renderer.materials = oldMats;
         }
 
         if (mSelectedObjectArray != null)

@@ -418,9 +418,9 @@ public class Translate {
 		}
 		
 		/// <summary>
-		/// Removes a trailing side marker: two characters when the name ends in 'l' or 'r', one
-		/// when it ends in a space. Any name ending in those letters is cut too. An empty string
-		/// throws.
+		/// Removes a trailing side marker: two characters when the name ends in 'l' or 'r' after a
+		/// separator, one when it ends in a space. A name whose own last letter is 'l' or 'r' stays
+		/// whole. An empty string throws.
 		/// </summary>
 		private string getRealString(string testName) {
 				char letS;
@@ -429,7 +429,7 @@ public class Translate {
 				
 				len = testName.Length;
 				letS = testName[testName.Length-1];
-				if(letS == 'l' || letS == 'r') {
+				if((letS == 'l' || letS == 'r') && !Char.IsLetter(testName[len-2])) {
 						realString = testName.Substring(0, testName.Length-2);
 				} else if(letS == ' ') { // space?
 						realString = testName.Substring(0, testName.Length-1);

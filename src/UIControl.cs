@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class UIControl : MonoBehaviour {
 
@@ -380,9 +381,9 @@ public class UIControl : MonoBehaviour {
 			mainUI.SetActive (true);
 		}
 
-		// The loading box is shown for views that load something; skeleton, store link, ear and
-		// language skip it.
-		if (id != 0 && id != 8&&id!=9&&id!=10)	approot.mShowBox = true;
+		// The loading box is shown for views that load something; skeleton, store link, ear,
+		// language and exit skip it.
+		if (id != 0 && id != 8&&id!=9&&id!=10&&id!=11)	approot.mShowBox = true;
 		
 		if (id == 0) {  //Skeletal System View
 			SetSkeletonSystems();
@@ -882,28 +883,28 @@ public class UIControl : MonoBehaviour {
 		}
 		int count = csvdata.Length;
 		index++;
-		d1 = double.Parse (csvdata [index]);
+		d1 = double.Parse (csvdata [index], CultureInfo.InvariantCulture);
 		
 		index++;
 		
-		d2 = double.Parse (csvdata [index]);
+		d2 = double.Parse (csvdata [index], CultureInfo.InvariantCulture);
 		
 		index++;
 		
-		d3 = double.Parse (csvdata [index]);
+		d3 = double.Parse (csvdata [index], CultureInfo.InvariantCulture);
 		
 		approot.mTransform.SetRotation (d1, d2, d3);
 		index++;
 		
-		d1 = double.Parse (csvdata [index]);
+		d1 = double.Parse (csvdata [index], CultureInfo.InvariantCulture);
 		
 		index++;
 		
-		d2 = double.Parse (csvdata [index]);
+		d2 = double.Parse (csvdata [index], CultureInfo.InvariantCulture);
 		
 		index++;
 		
-		d3 = double.Parse (csvdata [index]);
+		d3 = double.Parse (csvdata [index], CultureInfo.InvariantCulture);
 		
 		approot.mTransform.SetCameraPosition (d1, d2, d3, sceneID);
 		index++;

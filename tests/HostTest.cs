@@ -34,6 +34,15 @@ public abstract class HostTest : IDisposable {
 
 	protected string Show(params string[] lines) { return Run(lines.Concat(new[] { "show" }).ToArray()); }
 
+	// What the engine wrote to stderr while the commands ran.
+	protected string Errors(params string[] lines) {
+		TextWriter stderr = Console.Error;
+		StringWriter errors = new StringWriter();
+		Console.SetError(errors);
+		try { Run(lines); } finally { Console.SetError(stderr); }
+		return errors.ToString();
+	}
+
 	protected static string[] Lines(string show) { return show.Split('\n').Select(l => l.Trim()).ToArray(); }
 
 	// The line of a part or control that starts with the given text, or null.

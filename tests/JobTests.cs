@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -59,6 +60,12 @@ public class JobTests : HostTest {
 			}
 		}
 		Assert.True(App.mGender);
+		TextAsset heart = new TextAsset();
+		heart.text = "SCENE_SETTING\r\n0\r\n180\r\n0\r\n0\r\n0\r\n-4.5\r\nEND\r\nSystemLoaded\r\nCirculatory\r\nEND\r\nTRANS\r\nEND\r\n";
+		Engine.RegisterAsset("Files/Heart", heart);
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try { Assert.Contains("camera 0,0,-4.5", Show("click 30 1110", "menu 3", "wait 25")); } finally { CultureInfo.CurrentCulture = culture; }
 	}
 
 	[Fact]
@@ -141,6 +148,7 @@ public class JobTests : HostTest {
 	[Fact]
 	public void InformationBoxShowsDetailsAndKeepsFontSize() {
 		Assert.Contains("Label 2,695 701x605 information is not available!", Show("menu 0", "click 30 390"));
+		Assert.Equal("", Errors("wait 2"));
 		string s = Show("tap 637 197");
 		Assert.Contains("Label 40,640 640x50 Humerus", s);
 		Assert.Contains("Label 2,695 701x605 " + new BoneData().deltails[4], s);
@@ -165,6 +173,11 @@ public class JobTests : HostTest {
 		Assert.Equal("Biceps Brachii R 249,607 Transparency", Line(s, "Biceps Brachii R"));
 		Assert.Equal("Frontal bone 582,274 Transparency", Line(s, "Frontal bone"));
 		Assert.Contains("camera 0.25,0.85,-5", s);
+		Start();
+		Run("menu 0", "click 30 90", "click 50 730", "type bice", "click 30 790", "wait 5", "click 50 730", "type tric");
+		Assert.Contains("Button 280,0 440x50 Biceps Brachii L", Show("wait 60"));
+		Start();
+		Assert.Equal("", Errors("menu 0", "click 30 190", "click 80 810", "click 30 90", "wait 25"));
 	}
 
 	[Fact]
@@ -174,6 +187,9 @@ public class JobTests : HostTest {
 		Assert.Equal("Heart 415,529 Organ", Line(s, "Heart"));
 		Assert.NotNull(Line(s, "Aorta"));
 		Assert.Null(Line(Show("click 80 810"), "Heart"));
+		s = Show("click 80 740", "click 30 290", "wait 70");
+		Assert.NotNull(Line(s, "Biceps Brachii L"));
+		Assert.Null(Line(s, "Box 50,685"));
 	}
 
 	[Fact]

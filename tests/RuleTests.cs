@@ -30,7 +30,8 @@ public class TranslateTests : HostTest {
 
 	[Fact]
 	public void MusclesHaveNoFallbackAndUnknownNamesStay() {
-		Assert.Equal(new[] { "pectoralis major", "information is not available!" }, Name("Muscular", "Pectoralis Major", 1));
+		Assert.Equal(new MuscleDataFR().namesFR[6], Name("Muscular", "Pectoralis Major", 1)[0]);
+		Assert.Equal(new[] { "pectoralis major muscle", "information is not available!" }, Name("Muscular", "Pectoralis Major muscle", 1));
 		Assert.Equal(new[] { "tibia l", "information is not available!" }, Name("Skeletal", "Tibia L", 2));
 		Assert.Equal("kidney", Name("Anatomy", "Kidney", 3)[0]);
 	}
@@ -50,7 +51,7 @@ public class TranslateTests : HostTest {
 		Assert.Equal(new BoneDataDE().namesDE[4], t.TranslateQuizName("Humerus", 0, 3));
 		Assert.Equal(new BoneDataES().namesES[8], t.TranslateQuizName("Femur", 0, 2));
 		Assert.Equal(new MuscleDataFR().namesFR[4], t.TranslateQuizName("Biceps Brachii", 1, 1));
-		Assert.Equal("Pectoralis Major", t.TranslateQuizName("Pectoralis Major", 1, 1));
+		Assert.Equal(new MuscleDataFR().namesFR[6], t.TranslateQuizName("Pectoralis Major", 1, 1));
 		Assert.Equal(new OrganDataFR().namesFR[1], t.TranslateQuizName("aorta", 2, 0));
 		Assert.Equal("Tibia", t.TranslateQuizName("Tibia", 0, 1));
 	}
