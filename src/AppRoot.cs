@@ -1758,7 +1758,7 @@ public class AppRoot : MonoBehaviour {
 				if(mLoadIndex > mMaxIndex * 10)
 				{
 					mLoadIndex = -1;
-					StartQuiz(quizSysName[QuizSystemID]);
+					if(QuizSystemID >= 0 && QuizRegionID >= 0) StartQuiz(quizSysName[QuizSystemID]);
 				}
 				
 			}
@@ -1776,7 +1776,7 @@ public class AppRoot : MonoBehaviour {
 				if(mLoadIndex > mMaxIndex * 10)
 				{
 					mLoadIndex = -1;
-					StartQuiz(quizSysName[QuizSystemID]);					
+					if(QuizSystemID >= 0 && QuizRegionID >= 0) StartQuiz(quizSysName[QuizSystemID]);					
 				}
 			}
 

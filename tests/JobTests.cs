@@ -229,6 +229,8 @@ public class JobTests : HostTest {
 		s = Show("click 500 1130", "wait 1");
 		Assert.Null(Line(s, "Box 270,1110"));
 		Assert.Equal(12, Lines(s.Substring(s.IndexOf("view"))).Count(l => l.EndsWith(" Bone")));
+		Start();
+		Assert.Equal("", Errors("menu 0", "click 30 190", "click 80 810", "click 30 490", "wait 25"));
 	}
 
 	[Fact]
