@@ -447,8 +447,8 @@ public class AppRoot : MonoBehaviour {
 			
 			if(Input.GetTouch(0).phase == TouchPhase.Ended)
 			{
-				distX = (float)PrevPt.x - Input.GetTouch(0).position.x;
-				distY = (float)PrevPt.y - Input.GetTouch(0).position.y;
+				distX = PrevPt.x - Input.GetTouch(0).position.x;
+				distY = PrevPt.y - Input.GetTouch(0).position.y;
 				float dist=Mathf.Abs(distX)+Mathf.Abs(distY);
 				
 				if(dist<10.0f)
@@ -725,7 +725,7 @@ public class AppRoot : MonoBehaviour {
 				
 				
 				GameObject earTop;
-				earTop = ((Transform)mGORoot.transform.FindChild("ear")).gameObject;
+				earTop = mGORoot.transform.FindChild("ear").gameObject;
 				if(earTop.activeSelf == true)
 				{
 					earTop.SetActive(false);
@@ -801,7 +801,7 @@ public class AppRoot : MonoBehaviour {
 					}
 					else
 					{
-						float passrate = (float)QuizCorrCount/ (float)QuizNum;
+						float passrate = (float)QuizCorrCount/ QuizNum;
 						
 						if(passrate>0.8)
 						{
@@ -2165,7 +2165,7 @@ public class AppRoot : MonoBehaviour {
 		GameObject SkeletalObj;
 		
         wr.WriteLine("Skeletal");
-        SkeletalObj = ((Transform)(mGORoot.transform).FindChild("Skeletal")).gameObject;
+        SkeletalObj = mGORoot.transform.FindChild("Skeletal").gameObject;
 		SaveVisibleObj(wr, SkeletalObj);
 		
 		//save muscle system
@@ -2173,7 +2173,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			GameObject MuscleObj;
 	        
-			MuscleObj = ((Transform)mGORoot.transform.FindChild("Muscular")).gameObject;
+			MuscleObj = mGORoot.transform.FindChild("Muscular").gameObject;
 			wr.WriteLine("Muscular");
 			SaveVisibleObj(wr, MuscleObj);
 		}
@@ -2183,7 +2183,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			GameObject CirObj;
 			
-			CirObj = ((Transform)mGORoot.transform.FindChild("Circulatory")).gameObject;
+			CirObj = mGORoot.transform.FindChild("Circulatory").gameObject;
 			wr.WriteLine("Circulatory");
 			SaveVisibleObj(wr, CirObj);
 		}
@@ -2193,7 +2193,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			GameObject DigObj;
 			
-			DigObj = ((Transform)mGORoot.transform.FindChild("Digestive")).gameObject;
+			DigObj = mGORoot.transform.FindChild("Digestive").gameObject;
 			wr.WriteLine("Digestive");
 			SaveVisibleObj(wr, DigObj);
 		}
@@ -2203,7 +2203,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			GameObject NevObj;
 	       
-			NevObj = ((Transform)mGORoot.transform.FindChild("Nervous")).gameObject;
+			NevObj = mGORoot.transform.FindChild("Nervous").gameObject;
 			wr.WriteLine("Nervous");
 			SaveVisibleObj(wr, NevObj);
 		}
@@ -2213,7 +2213,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			GameObject ResObj;
 	       
-			ResObj = ((Transform)mGORoot.transform.FindChild("Respiratory")).gameObject;
+			ResObj = mGORoot.transform.FindChild("Respiratory").gameObject;
 			wr.WriteLine("Respiratory");
 			SaveVisibleObj(wr, ResObj);
 		}
@@ -2223,7 +2223,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			GameObject UroObj;
 	        
-			UroObj = ((Transform)(mGORoot.transform).FindChild("Urogenital")).gameObject;
+			UroObj = mGORoot.transform.FindChild("Urogenital").gameObject;
 			wr.WriteLine("Urogenital");
 			SaveVisibleObj(wr, UroObj);
 		}
@@ -2694,7 +2694,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			if(dataline=="TRANS") break;
 			
-			systemObj = ((Transform)mGORoot.transform.FindChild(dataline)).gameObject;
+			systemObj = mGORoot.transform.FindChild(dataline).gameObject;
 			bEnd = LoadVisibleObj(reader, systemObj);			
 			
 			if(bEnd)
@@ -3049,35 +3049,35 @@ public class AppRoot : MonoBehaviour {
 
         if (category == "S.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Skeletal")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Skeletal").gameObject;
         }
         else if (category == "M.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Muscular")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Muscular").gameObject;
         }
         else if (category == "C.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Circulatory")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Circulatory").gameObject;
         }
         else if (category == "D.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Digestive")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Digestive").gameObject;
         }
         else if (category == "N.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Nervous")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Nervous").gameObject;
         }
         else if (category == "R.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Respiratory")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Respiratory").gameObject;
         }
         else if (category == "U.")
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Urogenital")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Urogenital").gameObject;
         }
         else
         {
-            tObj = ((Transform)((Transform)mGORoot.transform.FindChild("Circulatory")).transform).gameObject;
+            tObj = mGORoot.transform.FindChild("Circulatory").gameObject;
         }
 
         if (tObj == null) return;
@@ -3328,7 +3328,7 @@ public class AppRoot : MonoBehaviour {
 				hideData = cmdtext.Split(',');
 			}
 			
-			skelObj = ((Transform)mGORoot.transform.FindChild("Skeletal")).gameObject;
+			skelObj = mGORoot.transform.FindChild("Skeletal").gameObject;
 			cmdtext = quizinfo.CirculatoryData[QuizRegionID];
 			if(cmdtext == "heart")
 			{
@@ -3354,7 +3354,7 @@ public class AppRoot : MonoBehaviour {
 			}
 			
 			//hide skeletal system
-			skelObj = ((Transform)mGORoot.transform.FindChild("Skeletal")).gameObject;
+			skelObj = mGORoot.transform.FindChild("Skeletal").gameObject;
 			ClearTransObj("Skeletal");
 			skelObj.SetActive(false);
 			
@@ -3366,7 +3366,7 @@ public class AppRoot : MonoBehaviour {
 			
 		}
 		
-		SObj = ((Transform)mGORoot.transform.FindChild(sytemName)).gameObject;
+		SObj = mGORoot.transform.FindChild(sytemName).gameObject;
 		
 		Transform[] Ctrans = SObj.GetComponentsInChildren<Transform>();
 		int icnt;
@@ -3695,7 +3695,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			if(mobj.transform.parent == null)
 				break;
-			child1 = ((Transform)mobj.transform.parent).gameObject;
+			child1 = mobj.transform.parent.gameObject;
 			if(child1.name == "Skeletal")
 			{
 				iTexts = 0;
@@ -4204,39 +4204,39 @@ public class AppRoot : MonoBehaviour {
 		TransObjArr.Clear();
 		TransMatArr.Clear();
 		
-		((Transform)mGORoot.transform.FindChild("Skeletal")).gameObject.SetActiveRecursively(true);
+		mGORoot.transform.FindChild("Skeletal").gameObject.SetActiveRecursively(true);
 		if(mMuscleSystemLoad == true)
 		{
-			MySetActiveRecursively(((Transform)mGORoot.transform.FindChild("Muscular")).gameObject,true);
+			MySetActiveRecursively(mGORoot.transform.FindChild("Muscular").gameObject,true);
 		}
 		if(mCirSystemLoad == true)
 		{
-			MySetActiveRecursively(((Transform)mGORoot.transform.FindChild("Circulatory")).gameObject,true);
+			MySetActiveRecursively(mGORoot.transform.FindChild("Circulatory").gameObject,true);
 		}
 		if(mDigSystemLoad == true)
 		{
-			MySetActiveRecursively(((Transform)mGORoot.transform.FindChild("Digestive")).gameObject,true);
+			MySetActiveRecursively(mGORoot.transform.FindChild("Digestive").gameObject,true);
 		}
 		if(mNevSystemLoad == true)
 		{
-			MySetActiveRecursively(((Transform)mGORoot.transform.FindChild("Nervous")).gameObject,true);
+			MySetActiveRecursively(mGORoot.transform.FindChild("Nervous").gameObject,true);
 		}
 		if(mResSystemLoad == true)
 		{
-			MySetActiveRecursively(((Transform)mGORoot.transform.FindChild("Respiratory")).gameObject,true);
+			MySetActiveRecursively(mGORoot.transform.FindChild("Respiratory").gameObject,true);
 		}
 		if(mUroSystemLoad == true)
 		{
-			MySetActiveRecursively(((Transform)mGORoot.transform.FindChild("Urogenital")).gameObject,true);
+			MySetActiveRecursively(mGORoot.transform.FindChild("Urogenital").gameObject,true);
 		}
 
 		//ear
-		GameObject earTop = ((Transform)mGORoot.transform.FindChild("ear")).gameObject;
+		GameObject earTop = mGORoot.transform.FindChild("ear").gameObject;
 		if(earTop.activeSelf == true)
 		{
 			earTop.SetActiveRecursively(true);
 			
-			GameObject skelObj = ((Transform)mGORoot.transform.FindChild("Skeletal")).gameObject;
+			GameObject skelObj = mGORoot.transform.FindChild("Skeletal").gameObject;
 			skelObj.SetActive(false);
 		}
 		
@@ -4288,7 +4288,7 @@ public class AppRoot : MonoBehaviour {
 					{
 						break;
 					}
-					earObj1= ((Transform)earObj.transform.parent).gameObject;
+					earObj1= earObj.transform.parent.gameObject;
 					if(earObj1.name == sysname)
 					{
 						bfind = true;
@@ -4355,8 +4355,8 @@ public class AppRoot : MonoBehaviour {
         Vector2 TPos;
         
         TouchPos = Input.GetTouch(0).position;
-        TPos.x = (float)TouchPos.x - 2.0f;
-        TPos.y = (float)TouchPos.y;
+        TPos.x = TouchPos.x - 2.0f;
+        TPos.y = TouchPos.y;
         
         ray = Camera.main.ScreenPointToRay(TPos);        
 
@@ -4367,8 +4367,8 @@ public class AppRoot : MonoBehaviour {
 			return;
         }
         
-        TPos.x = (float)TouchPos.x + 2.0f;
-        TPos.y = (float)TouchPos.y;
+        TPos.x = TouchPos.x + 2.0f;
+        TPos.y = TouchPos.y;
         
         ray = Camera.main.ScreenPointToRay(TPos);        
 
@@ -4379,8 +4379,8 @@ public class AppRoot : MonoBehaviour {
 			return;
         }
         
-        TPos.x = (float)TouchPos.x;
-        TPos.y = (float)TouchPos.y-2.0f;
+        TPos.x = TouchPos.x;
+        TPos.y = TouchPos.y-2.0f;
         
         ray = Camera.main.ScreenPointToRay(TPos);        
 
@@ -4391,8 +4391,8 @@ public class AppRoot : MonoBehaviour {
 			return;
         }
         
-        TPos.x = (float)TouchPos.x;
-        TPos.y = (float)TouchPos.y+2.0f;
+        TPos.x = TouchPos.x;
+        TPos.y = TouchPos.y+2.0f;
         
         ray = Camera.main.ScreenPointToRay(TPos);        
 
@@ -4422,7 +4422,7 @@ public class AppRoot : MonoBehaviour {
 		partparentObj.name = musclegroupnames[ind];
         mGORoot.transform.rotation = originalRotation;        
 
-		partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Muscular")).transform;
+		partparentObj.transform.parent = mGORoot.transform.FindChild("Muscular").transform;
 		
 	}
         
@@ -4438,7 +4438,7 @@ public class AppRoot : MonoBehaviour {
             return;
         }
 
-        MuscleObj = ((Transform)mGORoot.transform.FindChild("Muscular")).gameObject;
+        MuscleObj = mGORoot.transform.FindChild("Muscular").gameObject;
 
         MuscleTrans = MuscleObj.transform.GetChild(ind);
 		
@@ -4449,7 +4449,7 @@ public class AppRoot : MonoBehaviour {
 	public void UnLoadMuscleObjects()
 	{
 		GameObject MuscleObj;
-		MuscleObj = ((Transform)mGORoot.transform.FindChild("Muscular")).gameObject;
+		MuscleObj = mGORoot.transform.FindChild("Muscular").gameObject;
 		
 		foreach(Transform child1 in MuscleObj.transform)
 		{
@@ -4514,27 +4514,27 @@ public class AppRoot : MonoBehaviour {
 		
 		if(whichSystem == 2)
 		{
-			partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Circulatory")).transform;
+			partparentObj.transform.parent = mGORoot.transform.FindChild("Circulatory").transform;
 		}
 		else if(whichSystem == 3)
 		{
-			partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Digestive")).transform;
+			partparentObj.transform.parent = mGORoot.transform.FindChild("Digestive").transform;
 		}
 		else if(whichSystem == 4)
 		{
-			partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Nervous")).transform;
+			partparentObj.transform.parent = mGORoot.transform.FindChild("Nervous").transform;
 		}
 		else if(whichSystem == 6)
 		{
-			partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Respiratory")).transform;
+			partparentObj.transform.parent = mGORoot.transform.FindChild("Respiratory").transform;
 		}
 		else if(whichSystem == 7)
 		{
-			partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Urogenital")).transform;
+			partparentObj.transform.parent = mGORoot.transform.FindChild("Urogenital").transform;
 		}
 		else
 		{
-			partparentObj.transform.parent = ((Transform)mGORoot.transform.FindChild("Circulatory")).transform;
+			partparentObj.transform.parent = mGORoot.transform.FindChild("Circulatory").transform;
 		}
 		
 	}
@@ -4545,27 +4545,27 @@ public class AppRoot : MonoBehaviour {
 		
 		if(whichSystem == 2)
 		{
-			waterparentObj = ((Transform)mGORoot.transform.FindChild("Circulatory")).gameObject;
+			waterparentObj = mGORoot.transform.FindChild("Circulatory").gameObject;
 		}
 		else if(whichSystem == 3)
 		{
-			waterparentObj = ((Transform)mGORoot.transform.FindChild("Digestive")).gameObject;
+			waterparentObj = mGORoot.transform.FindChild("Digestive").gameObject;
 		}
 		else if(whichSystem == 4)
 		{
-			waterparentObj = ((Transform)mGORoot.transform.FindChild("Nervous")).gameObject;
+			waterparentObj = mGORoot.transform.FindChild("Nervous").gameObject;
 		}
 		else if(whichSystem == 6)
 		{
-			waterparentObj = ((Transform)mGORoot.transform.FindChild("Respiratory")).gameObject;
+			waterparentObj = mGORoot.transform.FindChild("Respiratory").gameObject;
 		}
 		else if(whichSystem == 7)
 		{
-			waterparentObj = ((Transform)mGORoot.transform.FindChild("Urogenital")).gameObject;
+			waterparentObj = mGORoot.transform.FindChild("Urogenital").gameObject;
 		}
 		else
 		{
-			waterparentObj = ((Transform)mGORoot.transform.FindChild("Circulatory")).gameObject;
+			waterparentObj = mGORoot.transform.FindChild("Circulatory").gameObject;
 		}
         
 		foreach(Transform child1 in waterparentObj.transform)
@@ -4743,7 +4743,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			if(mobj.transform.parent == null)
 				break;
-			child1 = ((Transform)mobj.transform.parent).gameObject;
+			child1 = mobj.transform.parent.gameObject;
 			if(child1.name == "Skeletal")
 			{
 				iTexts = 0;
@@ -4825,7 +4825,7 @@ public class AppRoot : MonoBehaviour {
 		{
 			if(mobj.transform.parent == null)
 				break;
-			child1 = ((Transform)mobj.transform.parent).gameObject;
+			child1 = mobj.transform.parent.gameObject;
 			if(child1.name == "Skeletal")
 			{
 				iTexts = 0;

@@ -220,8 +220,8 @@ public class TransformObject {
 							PrevPt2 = Input.GetTouch(1).position;
 							// PrevPt1 must already hold finger 0's start point, so this assumes
 							// finger 0 touched down no later than finger 1.
-							float dx = (float)(PrevPt1.x - PrevPt2.x);
-							float dy = (float)(PrevPt1.y - PrevPt2.y);
+							float dx = PrevPt1.x - PrevPt2.x;
+							float dy = PrevPt1.y - PrevPt2.y;
 							twofingerDist =  Mathf.Sqrt(dx*dx + dy*dy);
 							oldcamPos = Camera.main.transform.position;
 							mMode = 0;
