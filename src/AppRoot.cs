@@ -3639,11 +3639,7 @@ public class AppRoot : MonoBehaviour {
 	private string getRealString(string testName)
 	{
 		string realName=string.Empty;
-		int len = testName.Length;
 		char ch = testName[testName.Length-1];
-		
-		len = testName.Length;
-		ch = testName[testName.Length-1];
 		//right left
 		if(ch== 'L' || ch == 'R')
 		{

@@ -172,7 +172,7 @@ public class UIControl : MonoBehaviour {
 		GUIStyle boxStyle;
 		
 		if (mShowQuitBox) {
-			int fontS, height, width,w;
+			int height, width,w;
 			boxStyle = new GUIStyle(GUI.skin.box);
 			// Sizes step down by screen size in four bands; a screen over 2000 pixels on either
 			// side gets the largest box. Example: at 1366x768 the third band applies, so the box
@@ -236,7 +236,7 @@ public class UIControl : MonoBehaviour {
 			btnStyle.alignment = TextAnchor.MiddleLeft;
 			btnStyle.fontSize = 30;
 			boxStyle = new GUIStyle(GUI.skin.box);
-			int fntS, hgt, wd, wdt;
+			int hgt, wd, wdt;
 			if (Screen.width > 2000 || Screen.height > 2000) {
 				boxStyle.fontSize = 55;
 				hgt = 300;
@@ -862,8 +862,7 @@ public class UIControl : MonoBehaviour {
 	/// </summary>
 	private void LoadData(string filename, int sceneID)
 	{
-		int i,j,ratio,index;
-		bool isObjFound = false;
+		int index;
 		GameObject go;
 		
 		approot.ResetObject ();
@@ -954,7 +953,6 @@ public class UIControl : MonoBehaviour {
 		int i, j, n, total ;
 		int stepCount = 0;
 		bool eqFound = false;
-		string rr;
 		List<string> eqList = null;
 		
 		n = which;
@@ -999,7 +997,6 @@ public class UIControl : MonoBehaviour {
 	private void LoadTransObj(string[] srdata, int which) {
 		int i, j,n, total;
 		bool eqFound = false;
-		string rr;
 		List<string> eqList = null;
 		
 		
