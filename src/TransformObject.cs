@@ -244,20 +244,20 @@ public class TransformObject {
 						Vector3 target = Camera.main.transform.position;
 						Vector2 AllPrevPos = PrevPt1-Input.GetTouch(0).position;
 						Vector2 AllPrevPos2 = PrevPt2-Input.GetTouch(1).position;
-						// ad4 is the ratio of the larger finger travel to the smaller, e.g. 60 and
-						// 30 pixels give 2. If one finger has not moved, the division gives
-						// infinity, which fails the < 3 test.
-						float ad2 = AllPrevPos.magnitude;
-						float ad3 = AllPrevPos2.magnitude;
-						float ad4;
-						if(ad2 > ad3)
-							ad4 = ad2/ad3;
+						// travelRatio is the larger finger travel divided by the smaller, e.g. 60 and 30
+						// pixels give 2. If one finger has not moved, the division gives infinity,
+						// which fails the < 3 test.
+						float travel1 = AllPrevPos.magnitude;
+						float travel2 = AllPrevPos2.magnitude;
+						float travelRatio;
+						if(travel1 > travel2)
+							travelRatio = travel1/travel2;
 						else
-							ad4 = ad3/ad2;
+							travelRatio = travel2/travel1;
 						// Pan is chosen when both fingers travel roughly the same way (positive
 						// dot product) and by similar amounts (ratio under 3). Otherwise the
 						// gesture is treated as a pinch.
-						if((Vector2.Dot(AllPrevPos, AllPrevPos2) > 0 && ad4 < 3 && mMode == 0) || mMode == 1) {
+						if((Vector2.Dot(AllPrevPos, AllPrevPos2) > 0 && travelRatio < 3 && mMode == 0) || mMode == 1) {
 								// Move camera up/down and left/right
 								mMode = 1;
 								
