@@ -147,7 +147,7 @@ public class AppRoot : MonoBehaviour {
 	
 	public List<int> LoadSystemIDs;
 	
-	private bool GenedrSwapped = false;
+	private bool GenderSwapped = false;
 	
 	// quiz 
 	private bool QuizMode = false;
@@ -274,7 +274,7 @@ public class AppRoot : MonoBehaviour {
 		
 		LoadSystemIDs = new List<int>();
 		
-		GenedrSwapped = false;
+		GenderSwapped = false;
 		
 		
 		// saveload
@@ -1202,7 +1202,7 @@ public class AppRoot : MonoBehaviour {
 				}
 				else
 				{
-					GenedrSwapped = false;
+					GenderSwapped = false;
 					ClearTransObj("Urogenital");
 					UnLoadObjects();
 				}
@@ -1320,7 +1320,7 @@ public class AppRoot : MonoBehaviour {
 				
 					if(mUroSystemLoad)
 					{
-						GenedrSwapped = true;
+						GenderSwapped = true;
 						ClearTransObj("Urogenital");
 						UnLoadObjects();
 						
@@ -1351,7 +1351,7 @@ public class AppRoot : MonoBehaviour {
 				
 					if(mUroSystemLoad)
 					{
-						GenedrSwapped = true;
+						GenderSwapped = true;
 						ClearTransObj("Urogenital");
 						UnLoadObjects();
 						
@@ -1463,10 +1463,10 @@ public class AppRoot : MonoBehaviour {
 				
 				if(mLoadIndex > (mMaxIndex * 10))
 				{
-					if(GenedrSwapped || LoadSystemIDs.Count == 0)
+					if(GenderSwapped || LoadSystemIDs.Count == 0)
 					{
 						mLoadIndex = -1;
-						GenedrSwapped = false;
+						GenderSwapped = false;
 					}
 					else
 					{
@@ -3178,7 +3178,7 @@ public class AppRoot : MonoBehaviour {
         }
     }
 	
-	private bool SetSystemQuiz(string sytemName)
+	private bool SetSystemQuiz(string systemName)
 	{
 		bool bRet=false;
 		if(mMuscleSystemLoad==true)
@@ -3233,12 +3233,12 @@ public class AppRoot : MonoBehaviour {
 			mUroSystemLoad = false;
 		}
 		
-		if(sytemName == "Skeletal")
+		if(systemName == "Skeletal")
 		{
 			return bRet;
 		}
 		
-		if(sytemName == "Muscular")
+		if(systemName == "Muscular")
 		{
 			mMuscleSystemLoad = true;
 			mLoadIndex = 0;
@@ -3247,7 +3247,7 @@ public class AppRoot : MonoBehaviour {
 			bRet = true;
 		}
 		
-		if(sytemName == "Circulatory")
+		if(systemName == "Circulatory")
 		{
 			mCirSystemLoad = true;
 			mLoadIndex = 0;
@@ -3256,7 +3256,7 @@ public class AppRoot : MonoBehaviour {
 			bRet = true;
 		}
 		
-		if(sytemName == "Nervous")
+		if(systemName == "Nervous")
 		{
 			mNevSystemLoad = true;
 			mLoadIndex = 0;
@@ -3268,7 +3268,7 @@ public class AppRoot : MonoBehaviour {
 		return bRet;
 	}
 	
-	private void StartQuiz(string sytemName)
+	private void StartQuiz(string systemName)
 	{
 		string cmdtext;
 		string[] allData = null;
@@ -3283,7 +3283,7 @@ public class AppRoot : MonoBehaviour {
 		
 		ResetObject();
 		
-		if(sytemName=="Skeletal")
+		if(systemName=="Skeletal")
 		{
 			cmdtext = quizinfo.skeletalData[QuizRegionID];
 			allData = cmdtext.Split(',');
@@ -3300,7 +3300,7 @@ public class AppRoot : MonoBehaviour {
 				QuizNames = cmdtext.Split(',');
 			}
 		}
-		if(sytemName=="Muscular")
+		if(systemName=="Muscular")
 		{
 			cmdtext = quizinfo.muscularData[QuizRegionID];
 			allData = cmdtext.Split(',');
@@ -3317,7 +3317,7 @@ public class AppRoot : MonoBehaviour {
 				QuizNames = cmdtext.Split(',');
 			}
 		}
-		if(sytemName=="Circulatory")
+		if(systemName=="Circulatory")
 		{
 			cmdtext = quizinfo.CirculatoryData[QuizRegionID];
 			allData = cmdtext.Split(',');
@@ -3342,7 +3342,7 @@ public class AppRoot : MonoBehaviour {
 				QuizNames = cmdtext.Split(',');
 			}
 		}
-		if(sytemName=="Nervous")
+		if(systemName=="Nervous")
 		{
 			cmdtext = quizinfo.NervousData[QuizRegionID];
 			allData = cmdtext.Split(',');
@@ -3366,7 +3366,7 @@ public class AppRoot : MonoBehaviour {
 			
 		}
 		
-		SObj = mGORoot.transform.FindChild(sytemName).gameObject;
+		SObj = mGORoot.transform.FindChild(systemName).gameObject;
 		
 		Transform[] Ctrans = SObj.GetComponentsInChildren<Transform>();
 		int icnt;
@@ -3663,7 +3663,7 @@ public class AppRoot : MonoBehaviour {
 		int i, iTexts;
 		
 		string sname = mObjName.ToLower();
-		int iList,iGap;
+		int iList,iFound;
 		GameObject child = null;
 
 		scrollPosition = Vector2.zero;
@@ -3737,7 +3737,7 @@ public class AppRoot : MonoBehaviour {
 		
 		if(iTexts == 0)
 		{	
-			iGap = -1;
+			iFound = -1;
 			
 			iList = boneinfo.names.Length;
 			strTemp = getRealString(mObjName).ToLower();
@@ -3746,14 +3746,14 @@ public class AppRoot : MonoBehaviour {
 				string boname = boneinfo.names[i].ToLower();
 				if(strTemp == boname)
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				mBoxTitle = boneinfo.names[iGap];
-				mdetail = boneinfo.deltails[iGap];
+				mBoxTitle = boneinfo.names[iFound];
+				mdetail = boneinfo.details[iFound];
 				
 				return;
 			}
@@ -3763,14 +3763,14 @@ public class AppRoot : MonoBehaviour {
 				string boname = boneinfo.names[i].ToLower();
 				if(sname.Contains(boname))
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				mBoxTitle = boneinfo.names[iGap];
-				mdetail = boneinfo.deltails[iGap];
+				mBoxTitle = boneinfo.names[iFound];
+				mdetail = boneinfo.details[iFound];
 				
 				return;
 			}
@@ -3778,7 +3778,7 @@ public class AppRoot : MonoBehaviour {
 		
 		if(iTexts == 1)
 		{
-			iGap = -1;
+			iFound = -1;
 			
 			iList = muscleinfo.names.Length;
 			strTemp = getRealString(mObjName).ToLower();
@@ -3787,14 +3787,14 @@ public class AppRoot : MonoBehaviour {
 				string boname = muscleinfo.names[i].ToLower();
 				if(strTemp == boname)
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				mBoxTitle = muscleinfo.names[iGap];
-				mdetail = muscleinfo.deltails[iGap];
+				mBoxTitle = muscleinfo.names[iFound];
+				mdetail = muscleinfo.details[iFound];
 				
 				return;
 			}
@@ -3802,7 +3802,7 @@ public class AppRoot : MonoBehaviour {
 		
 		if(iTexts > 1)
 		{
-			iGap = -1;
+			iFound = -1;
 			
 			iList = organinfo.names.Length;
 			for(i= 0; i < iList; i++)
@@ -3810,14 +3810,14 @@ public class AppRoot : MonoBehaviour {
 				string boname = organinfo.names[i].ToLower();
 				if(sname == boname)
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				mBoxTitle = organinfo.names[iGap];
-				mdetail = organinfo.deltails[iGap];
+				mBoxTitle = organinfo.names[iFound];
+				mdetail = organinfo.details[iFound];
 				
 				return;
 			}
@@ -3842,14 +3842,14 @@ public class AppRoot : MonoBehaviour {
 				string boname = organinfo.names[i].ToLower();
 				if(strTemp == boname)
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				mBoxTitle = organinfo.names[iGap];
-				mdetail = organinfo.deltails[iGap];
+				mBoxTitle = organinfo.names[iFound];
+				mdetail = organinfo.details[iFound];
 				
 				return;
 			}			
@@ -3859,14 +3859,14 @@ public class AppRoot : MonoBehaviour {
 				string boname = organinfo.names[i].ToLower();
 				if(sname.Contains(boname))
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				mBoxTitle = organinfo.names[iGap];
-				mdetail = organinfo.deltails[iGap];
+				mBoxTitle = organinfo.names[iFound];
+				mdetail = organinfo.details[iFound];
 				
 				return;
 			}
@@ -4718,7 +4718,7 @@ public class AppRoot : MonoBehaviour {
 		int i, iTexts;
 		
 		string objName;
-		int iList,iGap;
+		int iList,iFound;
 
 		GameObject child;
 		
@@ -4752,7 +4752,7 @@ public class AppRoot : MonoBehaviour {
 		if(iTexts == 0)
 		{	
 			string[] alllist = boneinfo.names;
-			iGap = -1;
+			iFound = -1;
 			
 			
 			iList = alllist.Length;
@@ -4762,11 +4762,11 @@ public class AppRoot : MonoBehaviour {
 				string boname = alllist[i].ToLower();
 				if(strTemp == boname)
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
 				resultSoundName = strTemp;
 				
@@ -4778,13 +4778,13 @@ public class AppRoot : MonoBehaviour {
 				string boname = alllist[i].ToLower();
 				if(objName.ToLower().Contains(boname))
 				{
-					iGap = i;
+					iFound = i;
 					break;
 				}
 			}
-			if(iGap >= 0)
+			if(iFound >= 0)
 			{
-				resultSoundName = alllist[iGap].ToLower();
+				resultSoundName = alllist[iFound].ToLower();
 				
 				return resultSoundName;
 			}

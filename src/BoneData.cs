@@ -11,7 +11,7 @@ public class BoneData {
 		"Scaphoid",
 		"Femur"
 	};
-	public string[] deltails = new string[] {
+	public string[] details = new string[] {
 		"The frontal bone forms the forehead and the roofs of the eye sockets. It is a single bone at the front of the skull.",
 		"The two parietal bones form the top and sides of the skull. They meet each other at the sagittal suture.",
 		"The mandible, or lower jaw, is the largest and strongest bone of the face. It holds the lower teeth and moves at the temporomandibular joints.",

@@ -9,7 +9,7 @@ public class MuscleData {
 		"Triceps Brachii",
 		"Pectoralis Major"
 	};
-	public string[] deltails = new string[] {
+	public string[] details = new string[] {
 		"The rectus abdominis runs vertically down the front of the abdomen, from the lower ribs to the pubis. It bends the trunk forward.",
 		"The external oblique is the largest and outermost flat muscle of the side of the abdomen. It bends and turns the trunk and compresses the abdomen.",
 		"The masseter runs from the cheekbone to the angle of the mandible. It raises the lower jaw to close the mouth when chewing.",

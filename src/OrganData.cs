@@ -18,7 +18,7 @@ public class OrganData {
 		"Incus",
 		"Stapes"
 	};
-	public string[] deltails = new string[] {
+	public string[] details = new string[] {
 		"The heart is a muscular pump with four chambers in the middle of the chest. It drives blood through the lungs and the rest of the body.",
 		"The aorta is the largest artery of the body. It carries oxygen-rich blood away from the left ventricle of the heart.",
 		"The cerebrum is the largest part of the brain and has two hemispheres. It controls thought, memory, speech and voluntary movement.",

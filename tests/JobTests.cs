@@ -151,7 +151,7 @@ public class JobTests : HostTest {
 		Assert.Equal("", Errors("wait 2"));
 		string s = Show("tap 637 197");
 		Assert.Contains("Label 40,640 640x50 Humerus", s);
-		Assert.Contains("Label 2,695 701x605 " + new BoneData().deltails[4], s);
+		Assert.Contains("Label 2,695 701x605 " + new BoneData().details[4], s);
 		Run("click 30 660", "click 30 660");
 		Start();
 		Assert.Equal(1.44f, App.mFontZoom, 3);
