@@ -857,8 +857,7 @@ public class UIControl : MonoBehaviour {
 	/// <summary>
 	/// Scene file layout: "SCENE_SETTING", three rotation values, three camera values, one skipped
 	/// line, "SystemLoaded" with its list up to "END", then object groups, then an optional "TRANS"
-	/// group. Numbers are parsed with the current culture, so a comma-decimal locale reads "1.5"
-	/// differently.
+	/// group. Numbers are parsed with the invariant culture, so "1.5" reads the same in every locale.
 	/// </summary>
 	private void LoadData(string filename, int sceneID)
 	{
